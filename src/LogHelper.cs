@@ -14,12 +14,12 @@ namespace Kingdee.BOS.MLLang.Utils
         public static void InitInstance()
         {
             Assembly thisExe = Assembly.GetCallingAssembly();
-            // CodeBase is a file URI, so the directory is turned back into a local path through
-            // Uri.
-            Uri uri = new Uri(Path.GetDirectoryName(thisExe.CodeBase));
+            // CodeBase is a file URI, so it is turned into a local path through Uri before its
+            // directory is taken.
+            string dir = Path.GetDirectoryName(new Uri(thisExe.CodeBase).LocalPath);
             // One file per process start: the name carries the second the class was first touched,
             // under a Log folder beside the calling assembly.
-            LogFilePath = Path.Combine(uri.LocalPath, $"Log\\Kingdee.BOS.MLLang.ResBuilder{DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss")}.log");
+            LogFilePath = Path.Combine(dir, $"Log\\Kingdee.BOS.MLLang.ResBuilder{DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss")}.log");
         }
 
         public static string LogFilePath { get; set; }
