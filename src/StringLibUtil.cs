@@ -46,6 +46,8 @@ namespace Kingdee.BOS.MLLang.Utils
                     int codeValue = char.ConvertToUtf32(input, i);
                     if (codeValue >= beginCodeValue && codeValue <= endCodeValue)
                         return true;
+                    // A code point above the BMP takes two chars: step past its low half.
+                    if (codeValue > 0xFFFF) i++;
                 }
                 catch (ArgumentException ex)
                 {
