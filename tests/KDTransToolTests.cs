@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Threading.Tasks;
 using Kingdee.BOS.MLLang.Utils.Trans;
 using Xunit;
 
@@ -28,6 +29,18 @@ namespace LangUtils.Tests
             KDTransTool.InitInstance(new Dictionary<string, string> { { "头发", "頭髮" }, { "里", "裡" } });
 
             Assert.Equal("這個頭髮，頭發裡", "这个头发，头發里".S2T());
+        }
+
+        [Fact]
+        public void InitInstance_ReadersSeeOnlyAWholeTable()
+        {
+            var rebuild = Task.Run(() =>
+            {
+                for (int i = 0; i < 2000; i++) KDTransTool.InitInstance(new Dictionary<string, string>());
+            });
+            while (!rebuild.IsCompleted)
+                Assert.Equal("這個軟件", "这个软件".S2T());
+            rebuild.Wait();
         }
 
         [Fact]

@@ -15,7 +15,7 @@ namespace Kingdee.BOS.MLLang.Utils.Trans
         /// Built-in table merged with database rows; built once by the first reader unless
         /// InitInstance already filled it.
         /// </summary>
-        private static Dictionary<string, string> _s2tLib3076;
+        private static volatile Dictionary<string, string> _s2tLib3076;
 
         private static Dictionary<string, string> S2TLib3076
         {
@@ -43,12 +43,13 @@ namespace Kingdee.BOS.MLLang.Utils.Trans
         public static void InitInstance(Dictionary<string, string> dbS2TLib, int TCode = 3076)
         {
             // Replaces the whole table on each call; TCode is not used, so every call rebuilds the
-            // 3076 table.
-            _s2tLib3076 = new Dictionary<string, string>();
+            // 3076 table. The new table is filled first and published whole, so readers never see
+            // it part-built.
+            var s2tLib3076 = new Dictionary<string, string>();
 
             foreach(var kv in LangExtendtion.S2TLib3076)
             {
-                _s2tLib3076.Add(kv.Key, kv.Value);
+                s2tLib3076.Add(kv.Key, kv.Value);
             }
 
             //加上数据库读出来的值
@@ -57,15 +58,18 @@ namespace Kingdee.BOS.MLLang.Utils.Trans
                 foreach (var kv in dbS2TLib)
                 {
                     // Database rows override built-in pairs with the same key and add new ones.
-                    _s2tLib3076[kv.Key] = kv.Value;
+                    s2tLib3076[kv.Key] = kv.Value;
                 }
             }
+
+            _s2tLib3076 = s2tLib3076;
         }
 
         public static bool SameWithS2TLib(string src, string dest, int TCode = 3076)
         {
-            // TCode is ignored; the comparison always uses the 3076 table.
-            if (S2TLib3076.TryGetValue(src, out string destV) && destV == dest)
+            // The same table that S2T uses for this TCode.
+            var lib = TCode == 1028 ? LangExtendtion.S2TLib1028 : TCode == 5124 ? LangExtendtion.S2TLib5124 : S2TLib3076;
+            if (lib.TryGetValue(src, out string destV) && destV == dest)
             {
                 return true;
             }
