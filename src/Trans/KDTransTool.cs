@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 
 using Kingdee.BOS.Util;
-using System.Collections.Concurrent;
-using Kingdee.BOS.MLLang.Utils;
 
 namespace Kingdee.BOS.MLLang.Utils.Trans
 {
     public static class KDTransTool
     {
-        private static object obj = 1;
+        private static readonly object s2tLibLock = new object();
 
         /// <summary>
         /// Built-in table merged with database rows; built once by the first reader unless
@@ -23,7 +21,7 @@ namespace Kingdee.BOS.MLLang.Utils.Trans
             {
                 // Double-checked lock so concurrent first readers build the table only once.
                 if(_s2tLib3076 == null) {               
-                    lock(obj){
+                    lock(s2tLibLock){
                         if(_s2tLib3076 == null){
                             // With no database rows, the table holds only the built-in pairs.
                             InitInstance(new Dictionary<string, string>(), 3076);
