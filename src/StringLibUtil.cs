@@ -1,6 +1,5 @@
 using System;
 using System.Text.RegularExpressions;
-using Kingdee.BOS.MLLang.Utils.Trans;
 
 namespace Kingdee.BOS.MLLang.Utils
 {
@@ -8,12 +7,10 @@ namespace Kingdee.BOS.MLLang.Utils
     {
         public static bool ChaLang(this String strtext)
         {
-            char[] ary = strtext.ToCharArray();
-
-            foreach (char str in ary)
+            foreach (char ch in strtext)
             {
                 // Any character above code 255, not only Chinese, counts as true.
-                if (Convert.ToInt32(str) > 255)
+                if (ch > 255)
                 {
                     return true;
                 }
