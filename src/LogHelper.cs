@@ -13,10 +13,10 @@ namespace Kingdee.BOS.MLLang.Utils
 
         public static void InitInstance()
         {
-            Assembly thisExe = Assembly.GetCallingAssembly();
+            Assembly callingAssembly = Assembly.GetCallingAssembly();
             // CodeBase is a file URI, so it is turned into a local path through Uri before its
             // directory is taken.
-            string dir = Path.GetDirectoryName(new Uri(thisExe.CodeBase).LocalPath);
+            string dir = Path.GetDirectoryName(new Uri(callingAssembly.CodeBase).LocalPath);
             // One file per process start: the name carries the second the class was first touched,
             // under a Log folder beside the calling assembly.
             LogFilePath = Path.Combine(dir, $"Log\\Kingdee.BOS.MLLang.ResBuilder{DateTime.Now.ToString("yyyy-MM-dd_HH-mm-ss")}.log");
